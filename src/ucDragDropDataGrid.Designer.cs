@@ -1,7 +1,14 @@
+using System.Windows.Forms;
+
 namespace MapShotPackMaker
 {
     partial class ucDragDropDataGrid
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
@@ -190,5 +197,8 @@ namespace MapShotPackMaker
 
         #endregion
 
+        private Panel panel3;
+        private PictureBox pictureBox1;
+        private Panel panel4;
     }
 }
