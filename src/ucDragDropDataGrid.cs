@@ -60,8 +60,8 @@ namespace MapShotPackMaker
             clearAllImageCells();
 
             int numerrors = 0;
-            // Values go into the last row of the grid, one per column from the left.
-            int r = myDataGridView.Rows.Count - 1;
+            // Values go into a new row of the grid, one per column from the left.
+            int r = myDataGridView.Rows.Add();
             int c = 0;
             foreach (string s in CellValues)
             {
@@ -346,6 +346,13 @@ namespace MapShotPackMaker
         public void dataGridView_DragOver(object sender, DragEventArgs e)
         {
             Application.DoEvents();
+            // A drag from another program brings no mouse events, so the cell under the pointer
+            // is taken here.
+            Point pt = myDataGridView.PointToClient(new Point(e.X, e.Y));
+            DataGridView.HitTestInfo hit = myDataGridView.HitTest(pt.X, pt.Y);
+            targetImageCell = null;
+            if (hit.RowIndex >= 0 && hit.ColumnIndex >= imgOffset)
+                targetImageCell = myDataGridView[hit.ColumnIndex, hit.RowIndex];
             if (validData)
             {
                 if (e.X != lastX || e.Y != lastY)
@@ -362,7 +369,7 @@ namespace MapShotPackMaker
         {
             Application.DoEvents();
             panel1.Visible = false;
-            if (validData)
+            if (validData && targetImageCell != null)
             {
                 if (getImageThread != null)
                 {
