@@ -61,7 +61,7 @@ namespace MapShotPackMaker
                 map.displayName = Convert.ToString(row.Cells[1].Value);
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    if (cell is DataGridViewImageCell && cell.Tag != null)
+                    if (cell.Tag != null)
                         map.addPic((string)cell.Tag);
                 }
             }
