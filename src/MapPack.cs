@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security;
 
 namespace MapShotPackMaker
 {
@@ -86,8 +87,7 @@ namespace MapShotPackMaker
 
         /// <summary>
         /// Builds the document by plain concatenation with CRLF line ends. Field values are
-        /// inserted as they are, with no escaping, so any markup characters in them pass straight
-        /// into the output.
+        /// escaped, so markup characters in them stay text.
         /// </summary>
         internal String getMapPackXML()
         {
@@ -99,46 +99,46 @@ namespace MapShotPackMaker
             xml += nl;
             xml += "<qtracker-dot-com>";
             xml += nl;
-            xml += "  <qtracker_pack_file type=\"mapshot\" id=\"" + data_id + "\">";
+            xml += "  <qtracker_pack_file type=\"mapshot\" id=\"" + SecurityElement.Escape(data_id) + "\">";
             xml += nl;
             xml += "    <author>";
             xml += nl;
             xml += "      <name>";
             xml += nl;
-            xml += "        <first>" + data_author_first + "</first>";
+            xml += "        <first>" + SecurityElement.Escape(data_author_first) + "</first>";
             xml += nl;
-            xml += "        <last>" + data_author_last + "</last>";
+            xml += "        <last>" + SecurityElement.Escape(data_author_last) + "</last>";
             xml += nl;
             xml += "      </name>";
             xml += nl;
             xml += "      <contact>";
             xml += nl;
-            xml += "        <email>" + data_author_email + "</email>";
+            xml += "        <email>" + SecurityElement.Escape(data_author_email) + "</email>";
             xml += nl;
 
            // Only the first entry of the IM list is written, always tagged as type icq. Any
            // further entries are left out.
            if(data_author_im.Count > 0)
             {
-	             xml += "        <instant_message_id type=\"icq\">" + data_author_im[0].ToString() + "</instant_message_id>";
+	             xml += "        <instant_message_id type=\"icq\">" + SecurityElement.Escape(data_author_im[0]) + "</instant_message_id>";
                  xml += nl;
             }
 
-            xml += "        <url>" + data_author_url + "</url>";
+            xml += "        <url>" + SecurityElement.Escape(data_author_url) + "</url>";
             xml += nl;
             xml += "      </contact>";
             xml += nl;
-            xml += "      <comments>" + data_comments + "</comments>";
+            xml += "      <comments>" + SecurityElement.Escape(data_comments) + "</comments>";
             xml += nl;
             xml += "    </author>";
             xml += nl;
             xml += "    <file_details>";
             xml += nl;
-            xml += "      <title>" + data_title + "</title>";
+            xml += "      <title>" + SecurityElement.Escape(data_title) + "</title>";
             xml += nl;
-            xml += "      <version>" + data_version + "</version>";
+            xml += "      <version>" + SecurityElement.Escape(data_version) + "</version>";
             xml += nl;
-            xml += "      <filename>" + data_filename + "</filename>";
+            xml += "      <filename>" + SecurityElement.Escape(data_filename) + "</filename>";
             xml += nl;
             xml += "    </file_details>";
             xml += nl;
@@ -147,7 +147,7 @@ namespace MapShotPackMaker
 
             xml += "  <mapshot_data>";
             xml += nl;
-            xml += "      <game>" + data_game + "</game>";
+            xml += "      <game>" + SecurityElement.Escape(data_game) + "</game>";
             xml += nl;
 
             // modifications list
@@ -166,7 +166,7 @@ namespace MapShotPackMaker
             {
                 if (s != "")
                 {
-                    xml += "        <modification>" + s + "</modification>";
+                    xml += "        <modification>" + SecurityElement.Escape(s) + "</modification>";
                     xml += nl;
                 }
             }
@@ -211,7 +211,7 @@ namespace MapShotPackMaker
                     ext = "";
                 }
 
-                xml += "         <filename>" + file + ext + "</filename>";
+                xml += "         <filename>" + SecurityElement.Escape(file + ext) + "</filename>";
                 xml += nl;
                 xml += "         <title>Unknown Map</title>";
                 xml += nl;
@@ -291,7 +291,7 @@ namespace MapShotPackMaker
             // name is null, it passes the != "" test and is written.
             if (serverName != "" && displayName != "" && mapPics.Count > 0)
             {
-                xml = "         <map name=\"" + serverName + "\" title=\"" + displayName + "\">\r\n";
+                xml = "         <map name=\"" + SecurityElement.Escape(serverName) + "\" title=\"" + SecurityElement.Escape(displayName) + "\">\r\n";
                 xml += "           <url></url>\r\n";
                 xml += "           <images count=\"" + mapPics.Count + "\">\r\n";
                 foreach (String s in mapPics)
@@ -317,7 +317,7 @@ namespace MapShotPackMaker
 
 
                     xml += "              <image>\r\n";
-                    xml += "                <filename>" + file + ext + "</filename>\r\n";
+                    xml += "                <filename>" + SecurityElement.Escape(file + ext) + "</filename>\r\n";
                     xml += "              </image>\r\n";
 
                 }

@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Xml;
 using MapShotPackMaker;
 using Xunit;
 
@@ -64,7 +65,7 @@ namespace MapShotPackMaker.Tests
                 form.txtEmail.Text = "ann@example.org";
                 form.txtIcq.Text = "123456";
                 form.txtUrl.Text = "http://example.org/";
-                form.txtComments.Text = "Shots";
+                form.txtComments.Text = "Shots & <more>";
                 form.txtTitle.Text = "Pack Title";
                 form.txtVersion.Text = "1.2";
                 form.txtFilename.Text = "pack7.zip";
@@ -76,10 +77,12 @@ namespace MapShotPackMaker.Tests
                     new List<string> { "q3dm1", "Arena Gate", a },
                     new List<string> { "q3dm2", "House of Pain" },
                     new List<string> { "q3dm1", "Arena Gate", b },
-                    new List<string> { "q3ctf1", "Dueling Keeps", b },
+                    new List<string> { "q3ctf1", "Dueling \"Keeps\" & Co", b },
                 });
 
                 string xml = form.getMapPack().getMapPackXML();
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(xml);
 
                 Assert.Contains("<qtracker_pack_file type=\"mapshot\" id=\"pack7\">", xml);
                 Assert.Contains("<first>Ann</first>", xml);
@@ -87,7 +90,7 @@ namespace MapShotPackMaker.Tests
                 Assert.Contains("<email>ann@example.org</email>", xml);
                 Assert.Contains("<instant_message_id type=\"icq\">123456</instant_message_id>", xml);
                 Assert.Contains("<url>http://example.org/</url>", xml);
-                Assert.Contains("<comments>Shots</comments>", xml);
+                Assert.Equal("Shots & <more>", doc.SelectSingleNode("//comments").InnerText);
                 Assert.Contains("<title>Pack Title</title>", xml);
                 Assert.Contains("<version>1.2</version>", xml);
                 Assert.Contains("<filename>pack7.zip</filename>", xml);
@@ -96,7 +99,7 @@ namespace MapShotPackMaker.Tests
                 Assert.Contains("<images count=\"1\">\r\n      <image>\r\n         <filename>" + a + "</filename>", xml);
                 Assert.Equal(2, Regex.Matches(xml, "<map ").Count);
                 Assert.Contains("<map name=\"q3dm1\" title=\"Arena Gate\">\r\n           <url></url>\r\n           <images count=\"2\">", xml);
-                Assert.Contains("<map name=\"q3ctf1\" title=\"Dueling Keeps\">", xml);
+                Assert.Equal("Dueling \"Keeps\" & Co", doc.SelectSingleNode("//map[@name='q3ctf1']/@title").Value);
                 Assert.DoesNotContain("q3dm2", xml);
             }
         }
