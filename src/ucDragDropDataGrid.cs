@@ -159,10 +159,11 @@ namespace MapShotPackMaker
         #region query functions
         public List<string> getData()
         {//output each column as strings
-            // Reads the first row only, one value per column.
+            // Reads the first row only, one value per column; image cells give null and a grid
+            // with no row gives an empty list.
             List<string> rList = new List<string>();
-            for (int i = 0; i < myDataGridView.ColumnCount; i++)
-            { rList.Add((string)myDataGridView[i, 0].Value); }
+            for (int i = 0; myDataGridView.RowCount > 0 && i < myDataGridView.ColumnCount; i++)
+            { rList.Add(myDataGridView[i, 0].Value as string); }
             return rList;
         }
         #endregion
@@ -249,6 +250,8 @@ namespace MapShotPackMaker
                 nextImage.Dispose();
                 nextImage = null;
             }
+            // The next drag of the same file then loads it again.
+            lastFilename = null;
             if (targetImageCell != null)
             {
                 targetImageCell = null;
@@ -328,6 +331,9 @@ namespace MapShotPackMaker
                 // nextImage and just shows the preview again.
                 if (lastFilename != filename)
                 {
+                    // A loader still reading the file dragged before would overwrite nextImage.
+                    if (getImageThread != null)
+                        getImageThread.Abort();
                     myPictureBox.Image = null;
                     panel1.Visible = false;
                     lastFilename = filename;
@@ -382,7 +388,8 @@ namespace MapShotPackMaker
                         Thread.Sleep(0);
                     }
                 }
-                if (targetImageCell.Value != nextImage)
+                // nextImage is null when the file could not be read as an image.
+                if (nextImage != null && targetImageCell.Value != nextImage)
                 {
                     targetImageCell.Value = nextImage;
                     targetImageCell.Tag = lastFilename;
@@ -398,7 +405,12 @@ namespace MapShotPackMaker
                     int offset = 0;
                     foreach (string s in fileNames)
                     {
-                        Bitmap bitmap1 = new Bitmap(s);//force create a new file handle
+                        Bitmap bitmap1;
+                        // A file that is not a readable image is left out.
+                        try
+                        { bitmap1 = new Bitmap(s); }//force create a new file handle
+                        catch (ArgumentException)
+                        { continue; }
 
                         myDataGridView[targetImageCell.ColumnIndex + offset, targetImageCell.RowIndex].Value = bitmap1;
                         myDataGridView[targetImageCell.ColumnIndex + offset, targetImageCell.RowIndex].Tag = s;
@@ -466,7 +478,16 @@ namespace MapShotPackMaker
         /// </summary>
         protected void LoadImage()
         {
-            nextImage = new Bitmap(lastFilename);
+            try
+            {
+                nextImage = new Bitmap(lastFilename);
+            }
+            catch (ArgumentException)
+            {
+                // Not a readable image: there is nothing to preview or drop.
+                nextImage = null;
+                return;
+            }
             Invoke(new AssignImageDlgt(AssignImage));
         }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using MapShotPackMaker;
@@ -77,6 +78,21 @@ namespace MapShotPackMaker.Tests
                 Assert.Equal(c, dgv[1, 0].Tag);
                 Assert.Equal(a, dgv[2, 0].Tag);
                 Assert.Equal(4, dgv.ColumnCount);
+
+                // After the rows are reloaded, the same file is read again.
+                grid.SetRows(new List<List<string>> { new List<string>() });
+                dropOn(grid, drag(dgv, 0, 0, b));
+                Assert.IsType<Bitmap>(dgv[0, 0].Value);
+                Assert.Equal(b, dgv[0, 0].Tag);
+
+                // A file that is no image is left out, alone or among others.
+                string bad = TestFiles.image("drop-bad.jpg");
+                File.WriteAllText(bad, "not an image");
+                dropOn(grid, drag(dgv, 1, 0, bad));
+                Assert.Null(dgv[1, 0].Tag);
+                dropOn(grid, drag(dgv, 1, 0, c, bad));
+                Assert.Equal(c, dgv[1, 0].Tag);
+                Assert.Null(dgv[2, 0].Tag);
 
                 ucDragDropDataGrid maps = form.ucMaps;
                 maps.SetRows(new List<List<string>> { new List<string> { "q3dm1", "Arena Gate" } });
@@ -168,10 +184,12 @@ namespace MapShotPackMaker.Tests
                 Assert.Equal("q3dm2", dgv[0, 0].Value);
                 Assert.Equal("House of Pain", dgv[1, 0].Value);
                 Assert.Equal(a, dgv[2, 0].Tag);
+                Assert.Equal(new List<string> { "q3dm2", "House of Pain", null, null, null }, grid.getData());
 
                 dgv.AllowUserToAddRows = false;
                 grid.clearAllImageCells();
                 Assert.Equal(0, dgv.Rows.Count);
+                Assert.Empty(grid.getData());
 
                 DataTable table = new DataTable();
                 table.Columns.Add("game");
