@@ -199,11 +199,11 @@ namespace MapShotPackMaker
             
             fixEmptyImageCells();
         }
-        private void addNewColum(int numPics)
+        private void addNewColum(int colIndex)
         {
             // A column is added only when the cell index is the last column or beyond, so there is
             // always one empty image column to drop into.
-            if (numPics + 1 >= myDataGridView.ColumnCount)
+            if (colIndex + 1 >= myDataGridView.ColumnCount)
             {
                 DataGridViewImageCell aImageCell = new DataGridViewImageCell();
                 aImageCell.Value = nullImage;
@@ -422,9 +422,8 @@ namespace MapShotPackMaker
                 rowChanged(targetImageCell.RowIndex);
             }
         }
-        private void rowChanged(int p)
+        private void rowChanged(int rowIndex)
         {
-            int row = p;
         }
 
         public void dataGridView_DragLeave(object sender, EventArgs e)
@@ -650,8 +649,7 @@ namespace MapShotPackMaker
 
         private void myDataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            int rowIndex = e.RowIndex;
-            rowChanged(rowIndex);
+            rowChanged(e.RowIndex);
         }
 
         #endregion
