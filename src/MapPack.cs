@@ -234,7 +234,7 @@ namespace MapShotPackMaker
             foreach (Map m in data_maps)
             {
                 // A map that fails its checks returns "", which still leaves a blank line here.
-                xml += m.getXML() + "\r\n";
+                xml += m.getXML() + nl;
             }
 
             xml += "    </maps>";
